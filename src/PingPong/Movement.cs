@@ -22,11 +22,11 @@ public class Movement : MonoBehaviour
     void Update()
     {
         //Player 1 movement
-        float offsetx = (slider1.value) * 4.0f;
+        float offsetx = slider1.value * 4.0f;
         player1.transform.position = new Vector2(offsetx + 2.0f, 3.05f);
 
         //Player 2 Movement
-        float offsetx2 = (slider2.value) * -4.0f;
+        float offsetx2 = slider2.value * -4.0f;
         player2.transform.position = new Vector2(offsetx2 - 2.0f, 3.05f);
     }
 }
